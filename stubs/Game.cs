@@ -38,7 +38,7 @@ namespace Verse
 
     public class MemoryThoughtHandler
     {
-        public List<(ThoughtDef def, Pawn otherPawn)> Memories = new List<(ThoughtDef, Pawn)>();
+        public List<(ThoughtDef, Pawn)> Memories = new List<(ThoughtDef, Pawn)>();
         public void TryGainMemory(ThoughtDef def, Pawn otherPawn) => Memories.Add((def, otherPawn));
     }
 }
@@ -47,10 +47,7 @@ namespace Verse.AI
 {
     public class MentalStateDef : Def { public Type stateClass, workerClass; }
 
-    public class MentalStateWorker
-    {
-        public virtual bool StateCanOccur(Pawn pawn) => pawn.mentalState == null;
-    }
+    public class MentalStateWorker { public virtual bool StateCanOccur(Pawn pawn) => pawn.mentalState == null; }
 
     public class MentalState
     {
